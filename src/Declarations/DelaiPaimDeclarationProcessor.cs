@@ -9,7 +9,7 @@ public sealed class DelaiPaimDeclarationProcessor : DeclarationProcessorBase
 {
     public override string Name => "07 - Délai paiement";
     public override string EdiName => "Edi_Delai_Paiement";
-    public override string TemplatePath => @"Gabarits\Delai_Paiement.xlsm";
+    public override string TemplatePath => "Gabarits/Delai_Paiement.xlsm";
     public override string FeatureName => "DELAIS_PAIEMENT";
     public override bool Enabled => base.Enabled;
     internal override object? DeclarationData => Declaration;

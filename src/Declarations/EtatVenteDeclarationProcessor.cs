@@ -9,7 +9,7 @@ public sealed class EtatVenteDeclarationProcessor : DeclarationProcessorBase
 {
     public override string Name => "06 - État de vente";
     public override string EdiName => "Edi_etat_vente";
-    public override string TemplatePath => @"Gabarits\Etat_Vente.xlsm";
+    public override string TemplatePath => "Gabarits/Etat_Vente.xlsm";
     public override string FeatureName => "ETAT_VENTES_EDI";
     public override bool Enabled => base.Enabled;
     internal override object? DeclarationData => Declaration;

@@ -16,7 +16,7 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
 {
     public override string Name => "02 - IR (État 9421)";
     public override string EdiName => "Edi-IR";
-    public override string TemplatePath => @"Gabarits\MiteNia_IR_Gabarit.xlsm";
+    public override string TemplatePath => "Gabarits/MiteNia_IR_Gabarit.xlsm";
     public override string FeatureName => "ETAT_9421";
     public override bool Enabled => base.Enabled;
 

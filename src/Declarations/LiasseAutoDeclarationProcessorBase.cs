@@ -78,11 +78,11 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
 
             // Cells are located through their defined names, with a fixed address as fallback.
             siren = Validator.GetValueOrReportError<string>(pagePrincipale,
-                PageCellAddress(workbook, pagePrincipale, "SIMPL_Cell_identifiantFiscal", "F11"), required: true);
+                PageCellAddress(workbook, pagePrincipale, "SIMPL_Cell_identifiantFiscal", "F11"), isRequired: true);
             periodeDu = Validator.GetValueOrReportError<DateTime>(pagePrincipale,
-                PageCellAddress(workbook, pagePrincipale, "SIMPL_Cell_exerciceFiscalDu", "F15"), required: true);
+                PageCellAddress(workbook, pagePrincipale, "SIMPL_Cell_exerciceFiscalDu", "F15"), isRequired: true);
             periodeAu = Validator.GetValueOrReportError<DateTime>(pagePrincipale,
-                PageCellAddress(workbook, pagePrincipale, "SIMPL_Cell_exerciceFiscalAu", "F17"), required: true);
+                PageCellAddress(workbook, pagePrincipale, "SIMPL_Cell_exerciceFiscalAu", "F17"), isRequired: true);
 
             // These are formatted even when a date failed to read, in which case they hold the
             // default date.

@@ -7,7 +7,7 @@ namespace Mitenia.Edi.Declarations
         public override string Name => "03 - IS Normal (Liasse fiscale)";
         public override string EdiName => "Edi-Liasse-Normal";
 
-        public override string TemplatePath => @"Gabarits\Liasse_Fiscale_Normale.xlsm";
+        public override string TemplatePath => "Gabarits/Liasse_Fiscale_Normale.xlsm";
         public override string FeatureName => "BILAN_NORMAL";
         /// <summary>
         /// Kept as the base value; no extra gating for this liasse.

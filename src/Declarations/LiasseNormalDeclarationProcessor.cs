@@ -29,7 +29,7 @@ namespace Mitenia.Edi.Declarations
         #region Base Class Implementation
         public override string Name => "03 - IS Normal (Liasse fiscale)";
         public override string EdiName => "Edi-Liasse-Normal";
-        public override string TemplatePath => "Gabarits\\Liasse_Fiscale_Normale.xlsm";
+        public override string TemplatePath => "Gabarits/Liasse_Fiscale_Normale.xlsm";
         public override string FeatureName => "BILAN_NORMAL";
         public override bool Enabled => base.Enabled;
         internal override object? DeclarationData => Declaration;
@@ -73,9 +73,9 @@ namespace Mitenia.Edi.Declarations
                 if (!CheckVersion(pagePrincipale, Validator.Errors)) return;
                 Declaration.ResultatFiscal = new ResultatFiscal
                 {
-                    IdentifiantFiscal = Validator.GetValueOrReportError<string>(pagePrincipale, "F11", isMandatory: true),
-                    ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "F15", isMandatory: true),
-                    ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "F17", isMandatory: true),
+                    IdentifiantFiscal = Validator.GetValueOrReportError<string>(pagePrincipale, "F11", isRequired: true),
+                    ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "F15", isRequired: true),
+                    ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "F17", isRequired: true),
                 };
                 // These keys feed columns of type Global. If the main page is missing they are
                 // never set, and those columns resolve to an empty string.
@@ -290,12 +290,12 @@ namespace Mitenia.Edi.Declarations
                                      .ToString(CultureInfo.InvariantCulture),
                 ColumnType.Percent => Math.Round(100 * Validator.GetValueOrReportError<double>(worksheet, address ?? "", false), 2, MidpointRounding.AwayFromZero)
                                       .ToString(CultureInfo.InvariantCulture),
-                ColumnType.Date => Validator.GetValueOrReportError<DateTime?>(worksheet, address ?? "", isMandatory: false)
+                ColumnType.Date => Validator.GetValueOrReportError<DateTime?>(worksheet, address ?? "", isRequired: false)
                                       ?.ToString("yyyy-MM-dd")
                                       ?? string.Empty,
                 ColumnType.Constant => col.Value ?? string.Empty,
                 ColumnType.Global => GlobalVars.TryGetValue(col.Value ?? string.Empty, out var val) ? val ?? string.Empty : string.Empty,
-                _ => Validator.GetValueOrReportError<string>(worksheet, address ?? "", isMandatory: false) ?? string.Empty
+                _ => Validator.GetValueOrReportError<string>(worksheet, address ?? "", isRequired: false) ?? string.Empty
             };
         }
         #endregion

@@ -11,7 +11,7 @@ public sealed class LiasseSimplifieDeclarationProcessor
 {
     public override string Name => "04 - IS Simplifié (Liasse fiscale)";
     public override string EdiName => "Edi-Liasse-Simplifie";
-    public override string TemplatePath => "Gabarits\\Liasse_Fiscale_Simplifie.xlsm";
+    public override string TemplatePath => "Gabarits/Liasse_Fiscale_Simplifie.xlsm";
     public override string FeatureName => "BILAN_SIMPLIFIE";
     public override bool Enabled => base.Enabled;
     /// <summary>

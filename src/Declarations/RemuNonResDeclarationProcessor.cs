@@ -22,7 +22,7 @@ namespace Mitenia.Edi.Declarations
         #region Base Class Implementation
         public override string Name => "11 - Rémunérations versées non résidents";
         public override string EdiName => "Edi-Rem-Non-Res";
-        public override string TemplatePath => "Gabarits\\Remunerations_Versees_Non_Residents.xlsx";
+        public override string TemplatePath => "Gabarits/Remunerations_Versees_Non_Residents.xlsx";
         public override string FeatureName => "REMUNERATIONS_NON_RES";
         public override bool Enabled => base.Enabled;
         internal override object? DeclarationData => Declaration;
@@ -44,9 +44,9 @@ namespace Mitenia.Edi.Declarations
             if (TryGetRequiredWorksheet(excelWorkbook, Validator, "PagePrincipale", out IXLWorksheet page1))
             {
                 if (!CheckVersion(page1, Validator.Errors)) return;
-                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(page1, "SMART_Cell_IF", isMandatory: true);
-                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(page1, "SMART_Cell_Periode_Du", isMandatory: true);
-                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(page1, "SMART_Cell_Periode_Au", isMandatory: true);
+                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(page1, "SMART_Cell_IF", isRequired: true);
+                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(page1, "SMART_Cell_Periode_Du", isRequired: true);
+                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(page1, "SMART_Cell_Periode_Au", isRequired: true);
             }
 
             if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Quitances", out IXLWorksheet page2))
@@ -61,11 +61,11 @@ namespace Mitenia.Edi.Declarations
                     var line = new RetenueVersee
                     {
                         Mois = GetMonth(page2, $"A{i}"),
-                        DateVersement = Validator.GetValueOrReportError<DateTime>(page2, $"B{i}", isMandatory: false),
-                        NumQuittance = Validator.GetValueOrReportError<string>(page2, $"C{i}", isMandatory: false),
-                        MontantPrincipal = Validator.GetValueOrReportError<double>(page2, $"D{i}", isMandatory: true),
-                        MontantMajoration = Validator.GetValueOrReportError<double>(page2, $"E{i}", isMandatory: true),
-                        MontantPenalite = Validator.GetValueOrReportError<double>(page2, $"F{i}", isMandatory: true)
+                        DateVersement = Validator.GetValueOrReportError<DateTime>(page2, $"B{i}", isRequired: false),
+                        NumQuittance = Validator.GetValueOrReportError<string>(page2, $"C{i}", isRequired: false),
+                        MontantPrincipal = Validator.GetValueOrReportError<double>(page2, $"D{i}", isRequired: true),
+                        MontantMajoration = Validator.GetValueOrReportError<double>(page2, $"E{i}", isRequired: true),
+                        MontantPenalite = Validator.GetValueOrReportError<double>(page2, $"F{i}", isRequired: true)
                     };
                     Declaration.RetenuesVersees.Add(line);
                 }
@@ -85,14 +85,14 @@ namespace Mitenia.Edi.Declarations
                     {
                         Beneficiaire = new Beneficiaire
                         {
-                            RaisonSociale = Validator.GetValueOrReportError<string>(page3, $"A{i}", isMandatory: true),
-                            Adresse = Validator.GetValueOrReportError<string>(page3, $"B{i}", isMandatory: false),
-                            Ville = Validator.GetValueOrReportError<string>(page3, $"C{i}", isMandatory: true),
-                            Pays = Validator.GetValueOrReportError<string>(page3, $"D{i}", isMandatory: true),
-                            AdresseMaroc = Validator.GetValueOrReportError<string>(page3, $"E{i}", isMandatory: false),
-                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(page3, $"F{i}", isMandatory: false)
+                            RaisonSociale = Validator.GetValueOrReportError<string>(page3, $"A{i}", isRequired: true),
+                            Adresse = Validator.GetValueOrReportError<string>(page3, $"B{i}", isRequired: false),
+                            Ville = Validator.GetValueOrReportError<string>(page3, $"C{i}", isRequired: true),
+                            Pays = Validator.GetValueOrReportError<string>(page3, $"D{i}", isRequired: true),
+                            AdresseMaroc = Validator.GetValueOrReportError<string>(page3, $"E{i}", isRequired: false),
+                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(page3, $"F{i}", isRequired: false)
                         },
-                        Convention = Validator.GetValueOrReportError<string>(page3, $"G{i}", isMandatory: false),
+                        Convention = Validator.GetValueOrReportError<string>(page3, $"G{i}", isRequired: false),
                         ProduitsBrutsPercus = new List<ProduitBrutPercu>
                         {
                             new ProduitBrutPercu()
@@ -103,14 +103,14 @@ namespace Mitenia.Edi.Declarations
                                 Id = GetProductId(page3, $"H{i}")
                             }
                         },
-                        MontantBrutRemuneration = Validator.GetValueOrReportError<double>(page3, $"I{i}", isMandatory: true),
+                        MontantBrutRemuneration = Validator.GetValueOrReportError<double>(page3, $"I{i}", isRequired: true),
                         TauxApplicable = new TauxApplicable
                         {
                             Id = GetTauxId(page3, $"J{i}")
                         },
                     };
                     // MontantRetenues (header) is the sum of the per-line amounts from Excel
-                    totalretenues += Validator.GetValueOrReportError<double>(page3, $"K{i}", isMandatory: false);
+                    totalretenues += Validator.GetValueOrReportError<double>(page3, $"K{i}", isRequired: false);
                     Declaration.Remunerations.Add(line);
                 }
                 // Both header totals are rounded to 2 decimals using the default banker's
@@ -125,7 +125,7 @@ namespace Mitenia.Edi.Declarations
         /// </summary>
         private Mois GetMonth(IXLWorksheet page, string address)
         {
-            string raw = Validator.GetValueOrReportError<string>(page, address, isMandatory: false).Trim();
+            string raw = Validator.GetValueOrReportError<string>(page, address, isRequired: false).Trim();
             var match = Constants.RemunNonResident.MoisList.FirstOrDefault(
                 m => Helpers.TextNormalizer.Key(m.Key) == Helpers.TextNormalizer.Key(raw));
             // FirstOrDefault on key/value pairs returns a default pair with a null Key when
@@ -146,7 +146,7 @@ namespace Mitenia.Edi.Declarations
         /// </summary>
         private int GetProductId(IXLWorksheet page, string address)
         {
-            string? raw = Validator.GetValueOrReportError<string>(page, address, isMandatory: true);
+            string? raw = Validator.GetValueOrReportError<string>(page, address, isRequired: true);
             var match = Constants.RemunNonResident.ProductKinds.FirstOrDefault(
                 p => Helpers.TextNormalizer.Key(p.Key) == Helpers.TextNormalizer.Key(raw));
             if (match.Key == null)

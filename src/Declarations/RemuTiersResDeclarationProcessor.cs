@@ -20,7 +20,7 @@ namespace Mitenia.Edi.Declarations
         #region Base Class Implementation
         public override string Name => "12 - Rémunérations versées tiers résidents";
         public override string EdiName => "Edi-Rem-Tiers";
-        public override string TemplatePath => "Gabarits\\Remunerations_Versees_Tiers.xlsx";
+        public override string TemplatePath => "Gabarits/Remunerations_Versees_Tiers.xlsx";
         public override string FeatureName => "REMUNERATIONS_TIERS";
         public override bool Enabled => base.Enabled;
         internal override object? DeclarationData => Declaration;
@@ -43,9 +43,9 @@ namespace Mitenia.Edi.Declarations
                 if (!CheckVersion(page1, Validator.Errors)) return;
                 // This template uses cells F17 and F19 for the period, unlike the normal liasse,
                 // which uses F15 and F17.
-                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(page1, "F11", isMandatory: true);
-                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(page1, "F17", isMandatory: true);
-                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(page1, "F19", isMandatory: true);
+                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(page1, "F11", isRequired: true);
+                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(page1, "F17", isRequired: true);
+                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(page1, "F19", isRequired: true);
             }
 
             if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Remunerations", out IXLWorksheet page3))
@@ -59,18 +59,18 @@ namespace Mitenia.Edi.Declarations
                     {
                         Beneficiaire = new Beneficiaire
                         {
-                            RaisonSociale = Validator.GetValueOrReportError<string>(page3, $"A{i}", isMandatory: true),
-                            Adresse = Validator.GetValueOrReportError<string>(page3, $"B{i}", isMandatory: true),
-                            Ville = Validator.GetValueOrReportError<string>(page3, $"C{i}", isMandatory: true),
-                            Nationalite = Validator.GetValueOrReportError<string>(page3, $"D{i}", isMandatory: false),
-                            Profession = Validator.GetValueOrReportError<string>(page3, $"E{i}", isMandatory: false),
-                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(page3, $"F{i}", isMandatory: false),
-                            NumeroTP = Validator.GetValueOrReportError<string>(page3, $"G{i}", isMandatory: false),
-                            NumCNSS = Validator.GetValueOrReportError<string>(page3, $"H{i}", isMandatory: false)
+                            RaisonSociale = Validator.GetValueOrReportError<string>(page3, $"A{i}", isRequired: true),
+                            Adresse = Validator.GetValueOrReportError<string>(page3, $"B{i}", isRequired: true),
+                            Ville = Validator.GetValueOrReportError<string>(page3, $"C{i}", isRequired: true),
+                            Nationalite = Validator.GetValueOrReportError<string>(page3, $"D{i}", isRequired: false),
+                            Profession = Validator.GetValueOrReportError<string>(page3, $"E{i}", isRequired: false),
+                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(page3, $"F{i}", isRequired: false),
+                            NumeroTP = Validator.GetValueOrReportError<string>(page3, $"G{i}", isRequired: false),
+                            NumCNSS = Validator.GetValueOrReportError<string>(page3, $"H{i}", isRequired: false)
                         },
-                        Honoraires = Validator.GetValueOrReportError<double>(page3, $"J{i}", isMandatory: true),
-                        Commissions = Validator.GetValueOrReportError<double>(page3, $"K{i}", isMandatory: true),
-                        Rabais = Validator.GetValueOrReportError<double>(page3, $"L{i}", isMandatory: true),
+                        Honoraires = Validator.GetValueOrReportError<double>(page3, $"J{i}", isRequired: true),
+                        Commissions = Validator.GetValueOrReportError<double>(page3, $"K{i}", isRequired: true),
+                        Rabais = Validator.GetValueOrReportError<double>(page3, $"L{i}", isRequired: true),
                     };
                     Declaration.SommesAllouees.Add(line);
                 }

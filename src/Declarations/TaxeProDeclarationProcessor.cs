@@ -1,6 +1,5 @@
 using ClosedXML.Excel;
 using Mitenia.Edi.Common;
-using Mitenia.Edi.Constants;
 using Mitenia.Edi.Helpers;
 using Mitenia.Edi.Models.TaxePro;
 using System;
@@ -23,7 +22,7 @@ namespace Mitenia.Edi.Declarations
 
         public override string EdiName => "Edi_Taxe_Pro";
 
-        public override string TemplatePath => "Gabarits\\Gabarit_Taxe_Pro.xlsx";
+        public override string TemplatePath => "Gabarits/Gabarit_Taxe_Pro.xlsx";
 
         public override string FeatureName => "TAXE_PROFESSIONNELLE";
 

@@ -1,6 +1,5 @@
 using ClosedXML.Excel;
 using Mitenia.Edi.Common;
-using Mitenia.Edi.Constants;
 using Mitenia.Edi.Helpers;
 using Mitenia.Edi.Models.Tva;
 using System;
@@ -23,7 +22,7 @@ namespace Mitenia.Edi.Declarations
 
         public override string EdiName => "Edi-Tva";
 
-        public override string TemplatePath => "Gabarits\\Declaration_TVA.xlsx";
+        public override string TemplatePath => "Gabarits/Declaration_TVA.xlsx";
 
         public override string FeatureName => "TVA";
 

@@ -20,7 +20,7 @@ namespace Mitenia.Edi.Declarations
 
         public override string EdiName => "Edi-Tva-non-residents";
 
-        public override string TemplatePath => "Gabarits\\Tva_Non_Residents.xlsx";
+        public override string TemplatePath => "Gabarits/Tva_Non_Residents.xlsx";
 
         public override string FeatureName => "TVA_NON_RESIDENT";
 

@@ -15,7 +15,7 @@ public sealed class TvaRasClientsDeclarationProcessor : DeclarationProcessorBase
 {
     public override string Name => "09 - TVA R.A.S Clients (TVA Retenue à la source)";
     public override string EdiName => "Edi-Tva-Ras-Clients";
-    public override string TemplatePath => "Gabarits\\Tva_Ras_Clients.xlsx";
+    public override string TemplatePath => "Gabarits/Tva_Ras_Clients.xlsx";
     public override string FeatureName => "TVA_RETENUE_SOURCE";
 
     public override bool Enabled => base.Enabled;

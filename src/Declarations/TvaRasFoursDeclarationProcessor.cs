@@ -15,7 +15,7 @@ public sealed class TvaRasFoursDeclarationProcessor : DeclarationProcessorBase
 {
     public override string Name => "08 - TVA R.A.S Fournissuers (TVA Retenue à la source)";
     public override string EdiName => "Edi-Tva-Ras-Fourniss";
-    public override string TemplatePath => "Gabarits\\Tva_Ras_Fournisseurs.xlsx";
+    public override string TemplatePath => "Gabarits/Tva_Ras_Fournisseurs.xlsx";
     public override string FeatureName => "TVA_RETENUE_SOURCE";
 
     public override bool Enabled => base.Enabled;

@@ -31,10 +31,10 @@ public partial class ExcelValidator
         return GetValueOrReportError<T>(cell, sheetName, cell.Address.ToString()!, isRequired);
     }
 
-    public T GetValueOrReportError<T>(IXLWorksheet sheet, string cellAddress, bool isRequired = false)
+    public T GetValueOrReportError<T>(IXLWorksheet page, string address, bool isRequired = false)
     {
-        var cell = sheet.Cell(cellAddress);
-        var sheetName = sheet.Name;
+        var cell = page.Cell(address);
+        var sheetName = page.Name;
         return GetValueOrReportError<T>(cell, sheetName, $"{cell.Address}", isRequired);
     }
 

@@ -1,5 +1,4 @@
 using Mitenia.Edi.Diagnostics;
-using Mitenia.Edi.Environment;
 using Serilog;
 using System;
 using System.Net.Http;

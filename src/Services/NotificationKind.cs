@@ -1,0 +1,8 @@
+namespace Mitenia.Edi.Services;
+
+public enum NotificationKind
+{
+    Information,
+    Warning,
+    Error
+}
