@@ -1,0 +1,10 @@
+namespace Mitenia.Edi.Tests;
+
+public class LicenseGateTests
+{
+    [Fact]
+    public void WithoutAnActiveLicenceNoDeclarationIsEnabled()
+    {
+        Assert.All(TestDesktop.Processors(new TestDesktop()), p => Assert.False(p.Enabled, p.Name));
+    }
+}
