@@ -1,0 +1,13 @@
+namespace Mitenia.Edi.Models.TvaRasFour {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum TauxRetenuType {
+        [System.Xml.Serialization.XmlEnumAttribute("75")]
+        Item75,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("100")]
+        Item100,
+    }
+}
