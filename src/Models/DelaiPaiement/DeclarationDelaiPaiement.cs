@@ -28,7 +28,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DateJugementOuvrProc { get; set; }
 
         [XmlIgnore]
-        public bool dateJugementOuvrProcSpecified
+        public bool DateJugementOuvrProcSpecified
         {
             get { return this.DateJugementOuvrProc.HasValue; }
         }

@@ -18,7 +18,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime DateEmission { get; set; }
 
         [XmlIgnore]
-        public bool dateEmissionSpecified
+        public bool DateEmissionSpecified
         {
             get { return this.DateEmission != default(System.DateTime); }
         }
@@ -27,7 +27,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DateLivraisonMarchandise { get; set; }
 
         [XmlIgnore]
-        public bool dateLivraisonMarchandiseSpecified
+        public bool DateLivraisonMarchandiseSpecified
         {
             get { return this.DateLivraisonMarchandise.HasValue; }
         }
@@ -42,7 +42,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DateConstatation { get; set; }
 
         [XmlIgnore]
-        public bool dateConstatationSpecified
+        public bool DateConstatationSpecified
         {
             get { return this.DateConstatation.HasValue; }
         }
@@ -51,7 +51,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DatePrevuePaiement { get; set; }
 
         [XmlIgnore]
-        public bool datePrevuePaiementSpecified
+        public bool DatePrevuePaiementSpecified
         {
             get { return this.DatePrevuePaiement.HasValue; }
         }
@@ -60,7 +60,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime DateConvenuePaiementFacture { get; set; }
 
         [XmlIgnore]
-        public bool dateConvenuePaiementFactureSpecified
+        public bool DateConvenuePaiementFactureSpecified
         {
             get { return this.DateConvenuePaiementFacture != default(System.DateTime); }
         }
@@ -72,7 +72,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DatePrevueSelonDelaiFixeSecteur { get; set; }
 
         [XmlIgnore]
-        public bool datePrevueSelonDelaiFixeSecteurSpecified
+        public bool DatePrevueSelonDelaiFixeSecteurSpecified
         {
             get { return this.DatePrevueSelonDelaiFixeSecteur.HasValue; }
         }
@@ -81,7 +81,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public double MontantFactureTtc { get; set; }
 
         [XmlIgnore]
-        public bool montantFactureTtcSpecified
+        public bool MontantFactureTtcSpecified
         {
             get { return this.MontantFactureTtc > 0; }
         }
@@ -90,7 +90,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public double MontantNonEncorePaye { get; set; }
 
         [XmlIgnore]
-        public bool montantNonEncorePayeSpecified
+        public bool MontantNonEncorePayeSpecified
         {
             get { return this.MontantNonEncorePaye > 0; }
         }
@@ -99,7 +99,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public double MontantPayeHorsDelai { get; set; }
 
         [XmlIgnore]
-        public bool montantPayeHorsDelaiSpecified
+        public bool MontantPayeHorsDelaiSpecified
         {
             get { return this.MontantPayeHorsDelai > 0; }
         }
@@ -108,7 +108,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime DatePaiementHorsDelai { get; set; }
 
         [XmlIgnore]
-        public bool datePaiementHorsDelaiSpecified
+        public bool DatePaiementHorsDelaiSpecified
         {
             get { return this.DatePaiementHorsDelai != default(System.DateTime); }
         }
@@ -117,7 +117,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public double MontantObjetDeLitige { get; set; }
 
         [XmlIgnore]
-        public bool montantObjetDeLitigeSpecified
+        public bool MontantObjetDeLitigeSpecified
         {
             get { return this.MontantObjetDeLitige > 0; }
         }
@@ -126,7 +126,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DateRecoursJudiciaire { get; set; }
 
         [XmlIgnore]
-        public bool dateRecoursJudiciaireSpecified
+        public bool DateRecoursJudiciaireSpecified
         {
             get { return this.DateRecoursJudiciaire.HasValue; }
         }
@@ -135,7 +135,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public double MontantApresJugement { get; set; }
 
         [XmlIgnore]
-        public bool montantApresJugementSpecified
+        public bool MontantApresJugementSpecified
         {
             get { return this.MontantApresJugement > 0; }
         }
@@ -144,7 +144,7 @@ namespace Mitenia.Edi.Models.DelaiPaiement
         public DateTime? DateJugementDefinitif { get; set; }
 
         [XmlIgnore]
-        public bool dateJugementDefinitifSpecified
+        public bool DateJugementDefinitifSpecified
         {
             get { return this.DateJugementDefinitif.HasValue; }
         }
