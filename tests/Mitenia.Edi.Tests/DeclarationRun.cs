@@ -37,6 +37,15 @@ internal sealed class DeclarationRun
     }
 
     /// <summary>
+    /// Writes the values on one row, from the given column on.
+    /// </summary>
+    public static void Write(IXLWorksheet sheet, int row, int column, params object[] values)
+    {
+        for (int i = 0; i < values.Length; i++)
+            sheet.Cell(row, column + i).Value = XLCellValue.FromObject(values[i]);
+    }
+
+    /// <summary>
     /// ImportFile (the open dialog answers the path), ImportDataFromExcel, then Validate.
     /// </summary>
     public IReadOnlyCollection<ExcelValidationError> Import(string path)
