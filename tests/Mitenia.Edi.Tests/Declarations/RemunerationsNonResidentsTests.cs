@@ -30,8 +30,7 @@ public class RemunerationsNonResidentsTests
                 ["Beta GmbH", "2 Hauptstr.", "Berlin", "Allemagne", "", "DE456", "Oui", "Redevances", 2000.5, "10 %", 200.05],
             ];
             for (var r = 0; r < rows.Length; r++)
-                for (var c = 0; c < rows[r].Length; c++)
-                    remunerations.Cell(4 + r, 1 + c).Value = XLCellValue.FromObject(rows[r][c]);
+                DeclarationRun.Write(remunerations, 4 + r, 1, rows[r]);
         });
 
         Assert.Equal("2025-01-01", xml.Descendants("exerciceFiscalDu").Single().Value);

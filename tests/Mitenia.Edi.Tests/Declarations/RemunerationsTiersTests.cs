@@ -23,8 +23,7 @@ public class RemunerationsTiersTests
                 ["Société Nour", "5 bd Zerktouni", "Casablanca", "Marocaine", "Courtier", "4444444", "", "", "", 0, 3500.75, 150],
             ];
             for (var r = 0; r < rows.Length; r++)
-                for (var c = 0; c < rows[r].Length; c++)
-                    remunerations.Cell(5 + r, 1 + c).Value = XLCellValue.FromObject(rows[r][c]);
+                DeclarationRun.Write(remunerations, 5 + r, 1, rows[r]);
         });
 
         Assert.Equal("12345678", xml.Root!.Element("identifiantFiscal")!.Value);

@@ -19,11 +19,7 @@ public class TaxeProTests
             for (int i = 0; i < header.Length; i++)
                 page.Cell(addresses[i]).Value = XLCellValue.FromObject(header[i]);
 
-            void Row(string sheet, params object[] values)
-            {
-                for (int c = 0; c < values.Length; c++)
-                    wb.Worksheet(sheet).Cell(7, c + 1).Value = XLCellValue.FromObject(values[c]);
-            }
+            void Row(string sheet, params object[] values) => DeclarationRun.Write(wb.Worksheet(sheet), 7, 1, values);
             Row("TAB01", "Acquisition", "Oui", "TSC-1", "TF-1/R", "Terrain nu", 250, "Propriétaire", 500000, acquisition);
             Row("TAB02", "Matériel informatique", "Neuf", "Crédit-bail", acquisition, acquisition.AddDays(2), 30000);
             Row("TAB03", "Construction", "Cession", "TSC-3", "TF-3/R", 200000, 260000, acquisition.AddYears(-3), acquisition);

@@ -20,11 +20,8 @@ public class TvaNonResidentsTests
 
             object[] operation = ["Société Étrangère", "10 rue de Paris, Paris", "FR123", "Prestation de services", paiement, 10000, 0.2, 2000];
             object[] redevance = ["Licence Ltd", "1 Main Street, Londres", "GB456", paiement, 700, 5000, 0.14, 700];
-            for (int c = 0; c < operation.Length; c++)
-            {
-                wb.Worksheet("TAB1").Cell(4, c + 2).Value = XLCellValue.FromObject(operation[c]);
-                wb.Worksheet("TAB2").Cell(4, c + 2).Value = XLCellValue.FromObject(redevance[c]);
-            }
+            DeclarationRun.Write(wb.Worksheet("TAB1"), 4, 2, operation);
+            DeclarationRun.Write(wb.Worksheet("TAB2"), 4, 2, redevance);
         });
 
         Assert.Equal("1", xml.Descendants("regime").Single().Value);

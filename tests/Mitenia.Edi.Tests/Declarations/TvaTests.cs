@@ -26,8 +26,7 @@ public class TvaTests
                 [2, "F-002", facture, "2222222", "002222222000022", "Fournisseur B", "Transport", 500, 0.14, 70, 570, paiement, "Espèces", 0.5],
             ];
             for (int r = 0; r < rows.Length; r++)
-                for (int c = 0; c < rows[r].Length; c++)
-                    tva.Cell(4 + r, c + 1).Value = XLCellValue.FromObject(rows[r][c]);
+                DeclarationRun.Write(tva, 4 + r, 1, rows[r]);
         });
 
         Assert.Equal("1234567", xml.Descendants("identifiantFiscal").First().Value);

@@ -1,14 +1,20 @@
 using ClosedXML.Excel;
+using Mitenia.Edi.Common;
 using Mitenia.Edi.Declarations;
 
 namespace Mitenia.Edi.Tests.Declarations;
 
-public class LiasseSimplifieeTests
+/// <summary>
+/// Both liasses share the reader and the template layout; only the codes and the model differ.
+/// </summary>
+public class LiasseTests
 {
-    [Fact]
-    public void GeneratesTheCellsRowsAndExtraField()
+    [Theory]
+    [InlineData(typeof(LiasseNormalAutoDeclarationProcessor), "1", "1001", "2001", "2002", "2003")]
+    [InlineData(typeof(LiasseSimplifieDeclarationProcessor), "7", "4562", "4572", "4573", "4574")]
+    public void GeneratesTheCellsRowsAndExtraField(Type processor, string modele, string cell, string name, string percent, string amount)
     {
-        var run = new DeclarationRun(new LiasseSimplifieDeclarationProcessor());
+        var run = new DeclarationRun((DeclarationProcessorBase)Activator.CreateInstance(processor)!);
 
         var xml = run.Generate(wb =>
         {
@@ -27,7 +33,7 @@ public class LiasseSimplifieeTests
             participations.Cell("C8").Value = 50000;
         });
 
-        Assert.Equal("7", xml.Descendants("modele").Single().Element("id")!.Value);
+        Assert.Equal(modele, xml.Descendants("modele").Single().Element("id")!.Value);
         var resultat = xml.Descendants("resultatFiscal").Single();
         Assert.Equal("12345678", resultat.Element("identifiantFiscal")!.Value);
         Assert.Equal("2025-01-01", resultat.Element("exerciceFiscalDu")!.Value);
@@ -37,13 +43,13 @@ public class LiasseSimplifieeTests
             .Select(v => (Code: v.Element("cellule")!.Element("codeEdi")!.Value, Valeur: v.Element("valeur")!.Value,
                 Ligne: v.Element("numeroLigne")?.Value))
             .ToList();
-        Assert.Contains(("4562", "15000.46", (string?)null), cells);
-        Assert.Contains(("4572", "Alpha SA", "1"), cells);
-        Assert.Contains(("4573", "25", "1"), cells);
-        Assert.Contains(("4574", "100000", "1"), cells);
-        Assert.Contains(("4572", "Beta SARL", "2"), cells);
-        Assert.Contains(("4573", "40", "2"), cells);
-        Assert.Contains(("4574", "50000", "2"), cells);
+        Assert.Contains((cell, "15000.46", (string?)null), cells);
+        Assert.Contains((name, "Alpha SA", "1"), cells);
+        Assert.Contains((percent, "25", "1"), cells);
+        Assert.Contains((amount, "100000", "1"), cells);
+        Assert.Contains((name, "Beta SARL", "2"), cells);
+        Assert.Contains((percent, "40", "2"), cells);
+        Assert.Contains((amount, "50000", "2"), cells);
         Assert.Equal(7, cells.Count);
 
         var extra = xml.Descendants("ExtraFieldValeur").Single();
