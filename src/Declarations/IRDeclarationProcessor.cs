@@ -473,11 +473,10 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
                 {
                     Mois = i - 4,
                     DateDerniereVersment = Validator.GetValueOrReportError<DateTime>(wrkSheetQ, $"B{i}"),
-                    TotalVersement = Validator.GetValueOrReportError<double>(wrkSheetQ, $"C{i}"),
+                    TotalVersement = Validator.GetValueOrReportError<double>(wrkSheetQ, $"F{i}"),
 
                     ListDetailPaiement = new List<DetailPaiementTraitementSalaire> { new()
                 {
-                    // The principal is read from column C, the same cell as TotalVersement.
                     Principal = Validator.GetValueOrReportError<double>(wrkSheetQ, $"C{i}"),
                     Majorations = Validator.GetValueOrReportError<double>(wrkSheetQ, $"D{i}", false),
                     Penalite = Validator.GetValueOrReportError<double>(wrkSheetQ, $"E{i}", false),

@@ -160,8 +160,8 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
             {
                 var valeur = EvaluateNamedCell(anchorCell, valueType);
                 // Blank cells and a value of exactly "0" are dropped, so zero amounts never reach
-                // the declaration; a "0.00" string cannot occur here because rounding prints 0 as
-                // "0".
+                // the declaration; neither "0.00" nor "-0" can occur here because rounding prints
+                // any amount that rounds to zero as "0".
                 if (string.IsNullOrWhiteSpace(valeur) || valeur == "0") continue;
 
                 if (extra > 0)
@@ -234,9 +234,10 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
             return type switch
             {
                 ColumnType.Int or ColumnType.Entier => cell.GetValue<int>().ToString(),
-                ColumnType.Double => Math.Round(cell.GetValue<double>(), 2, MidpointRounding.AwayFromZero)
+                // Adding 0 turns a rounded -0 into 0, so it is dropped like any other zero.
+                ColumnType.Double => (Math.Round(cell.GetValue<double>(), 2, MidpointRounding.AwayFromZero) + 0d)
                     .ToString(CultureInfo.InvariantCulture),
-                ColumnType.Percent => Math.Round(cell.GetValue<double>() * 100, 2, MidpointRounding.AwayFromZero)
+                ColumnType.Percent => (Math.Round(cell.GetValue<double>() * 100, 2, MidpointRounding.AwayFromZero) + 0d)
                     .ToString(CultureInfo.InvariantCulture),
                 ColumnType.Date => cell.GetValue<DateTime?>()?.ToString("yyyy-MM-dd") ?? string.Empty,
                 _ => cell.GetValue<string>() ?? string.Empty,

@@ -233,10 +233,6 @@ namespace Mitenia.Edi.Models.IR {
 		public double MtRevenuNetImposable { get; set; }
 	}
 
-	/// <summary>
-	/// Unlike PersonnelExonere, the three dates below carry no explicit names, so their elements
-	/// take the property names in Pascal case.
-	/// </summary>
 	public class PersonnelExonere5725 {
 		[XmlElement("nom")]
 		public string Nom { get; set; } = string.Empty;
@@ -259,16 +255,13 @@ namespace Mitenia.Edi.Models.IR {
 		[XmlElement("ifu")]
 		public string Ifu { get; set; } = string.Empty;
 
-		/// <summary>
-		/// With no name given, the element is written as DateRecrutement, not dateRecrutement.
-		/// </summary>
-		[XmlElement(DataType = "date")]
+		[XmlElement("dateRecrutement", DataType = "date")]
 		public DateTime DateRecrutement { get; set; }
 
-		[XmlElement(DataType = "date")]
+		[XmlElement("dateNaissance", DataType = "date")]
 		public DateTime DateNaissance { get; set; }
 
-		[XmlElement(DataType = "date")]
+		[XmlElement("datePerteEmploi", DataType = "date")]
 		public DateTime DatePerteEmploi { get; set; }
 
 		[XmlElement("mtBrutTraitementSalaire")]

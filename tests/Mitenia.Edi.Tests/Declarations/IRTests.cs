@@ -27,6 +27,12 @@ public class IRTests
                 quittances.Cell(row, "F").Value = 1500;
                 quittances.Cell(row, "G").Value = "Virement";
             }
+            // March: principal 1500 with majorations and pénalités, so its total paid differs.
+            DeclarationRun.Write(quittances, 7, 4, 120, 35.5, 1655.5);
+
+            var exonere = wb.Worksheet("PERSONNEL EXONERE ARTICLE 247");
+            DeclarationRun.Write(exonere, 5, 1, "Idrissi", "Nadia");
+            exonere.Cell("H5").Value = new DateTime(day.Year, 2, 1);
 
             var p = wb.Worksheet("Permanents");
             p.Cell("B5").Value = "Alami"; p.Cell("C5").Value = "Karim"; p.Cell("J5").Value = "Marié(e)";
@@ -50,7 +56,13 @@ public class IRTests
         Assert.Equal(3000d, (double)exempt.Element("montantExonere")!);
         Assert.Equal(day.ToString("yyyy-MM-dd"), (string)staff[0].Element("dateAutorisation")!);
         Assert.Equal("141", (string)xml.Root!.Element("commune")!.Element("code")!);
-        Assert.Equal(12, xml.Descendants("versementTraitementSalaire").Count());
+        var months = xml.Descendants("versementTraitementSalaire").ToList();
+        Assert.Equal(12, months.Count);
+        var march = months.Single(m => (int)m.Element("mois")! == 3);
+        Assert.Equal(1655.5, (double)march.Element("totalVersement")!);
+        Assert.Equal(1500d, (double)march.Descendants("principal").Single());
+        var hired = xml.Descendants("personnelExonere5725").Single().Element("dateRecrutement");
+        Assert.Equal($"{day.Year}-02-01", (string)hired!);
         Assert.All(xml.Descendants("refMoyenPaiement"), m => Assert.Equal("VI", (string)m.Element("code")!));
         Assert.Equal(215000d, (double)xml.Descendants("totalSommePayeRTS").Single());
         Assert.Equal(2, (int)xml.Descendants("effectifTotal").Single());

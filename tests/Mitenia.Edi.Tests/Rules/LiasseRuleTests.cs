@@ -14,13 +14,16 @@ public class LiasseRuleTests
             var bilan = wb.Worksheet("Bilan Actif");
             DeclarationRun.Write(bilan, 4, 4, 1500);
             DeclarationRun.Write(bilan, 6, 4, 0);
+            // Rounds to a negative zero, which is dropped like any other zero.
+            DeclarationRun.Write(bilan, 5, 4, -0.003);
             bilan.Cell("D8").Value = 999;
             wb.DefinedNames.Add("SIMPL_Tab.1_Cod.9999_Lin.0_Typ.Double_Extra.0", bilan.Range("D8"));
 
-            // Line 2 holds a zero, and the Total row closes the column before the end of the table.
+            // Line 2 holds an amount that rounds to a negative zero, and the Total row closes the
+            // column before the end of the table.
             var participations = wb.Worksheet("Participations");
             DeclarationRun.Write(participations, 7, 1, "Alpha", 0, 100);
-            DeclarationRun.Write(participations, 8, 1, "Beta", 0, 0);
+            DeclarationRun.Write(participations, 8, 1, "Beta", 0, -0.002);
             DeclarationRun.Write(participations, 9, 1, "Gamma", 0, 300);
             DeclarationRun.Write(participations, 10, 1, "Total", 0, 400);
         }));
