@@ -181,7 +181,7 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
     /// the first empty cell, at a "Total" label, or just before another SIMPL_
     /// data region.
     /// </summary>
-    private static void AddMultiLineValues(TableauValues valeursTableau, XLWorkbook workbook, IXLCell anchorCell,
+    private void AddMultiLineValues(TableauValues valeursTableau, XLWorkbook workbook, IXLCell anchorCell,
         string code, ColumnType type, int extra)
     {
         var worksheet = anchorCell.Worksheet;
@@ -227,7 +227,7 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
     }
 
     /// <summary>Evaluates a cell using its declared value kind (the _Typ segment).</summary>
-    private static string EvaluateNamedCell(IXLCell cell, ColumnType type)
+    private string EvaluateNamedCell(IXLCell cell, ColumnType type)
     {
         try
         {
@@ -245,8 +245,12 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
         }
         catch
         {
-            // Any conversion failure (text in a numeric cell, for example) turns the value into an
-            // empty string, so the cell is silently skipped instead of aborting the import.
+            // A blank cell fails to convert too and is skipped quietly; any other conversion failure
+            // (text in a numeric cell, for example) is reported and the cell is skipped instead of
+            // aborting the import.
+            if (!cell.IsEmpty())
+                Validator.AddError(cell.Worksheet.Name, cell.Address.ToString()!,
+                    $"Type invalide : {type} attendu, trouvé '{cell.GetFormattedString()}'.");
             return string.Empty;
         }
     }

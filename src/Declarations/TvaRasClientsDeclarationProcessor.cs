@@ -35,6 +35,7 @@ public sealed class TvaRasClientsDeclarationProcessor : DeclarationProcessorBase
         [11] = CTauxTvaType.Item11,
         [12] = CTauxTvaType.Item12,
         [13] = CTauxTvaType.Item13,
+        [14] = CTauxTvaType.Item14,
         [15] = CTauxTvaType.Item15,
         [16] = CTauxTvaType.Item16,
         [18] = CTauxTvaType.Item18,

@@ -34,6 +34,7 @@ public sealed class TvaRasFoursDeclarationProcessor : DeclarationProcessorBase
         [10] = TauxTvaType.Item10,
         [11] = TauxTvaType.Item11,
         [12] = TauxTvaType.Item12,
+        [14] = TauxTvaType.Item14,
         [15] = TauxTvaType.Item15,
         [16] = TauxTvaType.Item16,
         [18] = TauxTvaType.Item18,

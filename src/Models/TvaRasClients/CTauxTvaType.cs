@@ -22,6 +22,9 @@ namespace Mitenia.Edi.Models.TvaRasClients {
         [System.Xml.Serialization.XmlEnumAttribute("13")]
         Item13,
         
+        [System.Xml.Serialization.XmlEnumAttribute("14")]
+        Item14,
+        
         [System.Xml.Serialization.XmlEnumAttribute("15")]
         Item15,
         

@@ -19,6 +19,9 @@ namespace Mitenia.Edi.Models.TvaRasFour {
         [System.Xml.Serialization.XmlEnumAttribute("12")]
         Item12,
         
+        [System.Xml.Serialization.XmlEnumAttribute("14")]
+        Item14,
+        
         [System.Xml.Serialization.XmlEnumAttribute("15")]
         Item15,
         

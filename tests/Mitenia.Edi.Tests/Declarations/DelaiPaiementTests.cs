@@ -40,5 +40,8 @@ public class DelaiPaiementTests
         Assert.Equal([12000d, 4800d], invoices.Select(f => (double)f.Element("montantFactureTtc")!));
         Assert.Equal(["3", "2"], invoices.Select(f => (string)f.Element("modePaiement")!));
         Assert.Equal(day.ToString("yyyy-MM-dd"), (string)invoices[1].Element("datePaiementHorsDelai")!);
+        // An unset date and a zero amount are left out, not written as nil or 0.
+        Assert.Null(invoices[0].Element("dateLivraisonMarchandise"));
+        Assert.Null(invoices[0].Element("montantObjetDeLitige"));
     }
 }

@@ -23,7 +23,7 @@ public class TvaRasClientsTests
             object[][] rows =
             [
                 ["C-201", operation, "1 : État", "1111111", "001111111000011", "Ministère A", "1 : Vente de biens d'équipement", 20000, 0.2, paiement, 0.75],
-                ["C-202", operation, "3 : Entreprise publique", "2222222", "002222222000022", "Office B", "2 : Vente de travaux", 8000, 0.13, paiement, 1],
+                ["C-202", operation, "3 : Entreprise publique", "2222222", "002222222000022", "Office B", "2 : Vente de travaux", 8000, 0.14, paiement, 1],
             ];
             string[] columns = ["B", "C", "D", "E", "F", "G", "H", "I", "J", "M", "N"];
             for (int r = 0; r < rows.Length; r++)
@@ -42,7 +42,7 @@ public class TvaRasClientsTests
         Assert.Equal(["Ministère A", "Office B"], releves.Select(r => r.Element("refF")!.Element("nom")!.Value));
         Assert.Equal(["4", "5"], releves.Select(r => r.Element("refNatOpt")!.Value));
         Assert.Equal([20000d, 8000d], releves.Select(r => (double)r.Element("montantHt")!));
-        Assert.Equal(["20", "13"], releves.Select(r => r.Element("tauxTva")!.Value));
+        Assert.Equal(["20", "14"], releves.Select(r => r.Element("tauxTva")!.Value));
         Assert.Equal(["75", "100"], releves.Select(r => r.Element("tauxRetenu")!.Value));
     }
 }

@@ -22,7 +22,7 @@ public class TvaRasFournisseursTests
             object[][] rows =
             [
                 ["F-101", operation, "1111111", "1 : Achat de biens d'équipement", 10000, 0.2, paiement, 0.75],
-                ["F-102", operation, "2222222", "2 : Achat de travaux", 4000, 0.1, paiement, 1],
+                ["F-102", operation, "2222222", "2 : Achat de travaux", 4000, 0.14, paiement, 1],
             ];
             string[] columns = ["B", "C", "D", "F", "G", "H", "K", "L"];
             for (int r = 0; r < rows.Length; r++)
@@ -39,7 +39,7 @@ public class TvaRasFournisseursTests
         Assert.Equal(paiement.ToString("yyyy-MM-dd"), fournisseurs[1].Element("datePaiement")!.Value);
         Assert.Equal(["1", "2"], fournisseurs.Select(f => f.Element("refNatOpt")!.Value));
         Assert.Equal([10000d, 4000d], fournisseurs.Select(f => (double)f.Element("montantHT")!));
-        Assert.Equal(["20", "10"], fournisseurs.Select(f => f.Element("tauxTva")!.Value));
+        Assert.Equal(["20", "14"], fournisseurs.Select(f => f.Element("tauxTva")!.Value));
         Assert.Equal(["75", "100"], fournisseurs.Select(f => f.Element("tauxRetenuSource")!.Value));
     }
 }

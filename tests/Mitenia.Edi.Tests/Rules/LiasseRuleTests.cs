@@ -9,11 +9,12 @@ public class LiasseRuleTests
     public void NamedCellsAndColumnsAreReadDownToTotalDroppingZerosBlanksAndUnknownCodes()
     {
         var run = new DeclarationRun(new LiasseNormalAutoDeclarationProcessor());
-        run.Import(run.Fill(wb =>
+        var errors = run.Import(run.Fill(wb =>
         {
             var bilan = wb.Worksheet("Bilan Actif");
             DeclarationRun.Write(bilan, 4, 4, 1500);
-            DeclarationRun.Write(bilan, 6, 4, 0);
+            // A mistyped amount is reported, not silently skipped.
+            DeclarationRun.Write(bilan, 6, 4, "mille");
             // Rounds to a negative zero, which is dropped like any other zero.
             DeclarationRun.Write(bilan, 5, 4, -0.003);
             bilan.Cell("D8").Value = 999;
@@ -28,6 +29,9 @@ public class LiasseRuleTests
             DeclarationRun.Write(participations, 10, 1, "Total", 0, 400);
         }));
 
+        var error = Assert.Single(errors, e => e.SheetName != "PagePrincipale");
+        Assert.Equal(("Bilan Actif", "D6", "Erreur"), (error.SheetName, error.Cellule, error.Level));
+        Assert.StartsWith("Type invalide", error.Message);
         var tables = ((Liasse)run.Processor.DeclarationData!).GroupeValeursTableau;
         var cells = tables.SelectMany(t => t.GroupeValeurs)
             .Select(v => (v.Cellule.CodeEdi, v.Valeur, v.NumeroLigne))
