@@ -113,7 +113,7 @@ namespace Mitenia.Edi.Declarations
                         Validator.AddError(tvaPage.Name, $"L{row}", "La période entre la date de paiement et la date actuelle ne doit pas dépasser 12 mois. (Fac N° " + releveDeduction.Numero + ")", "Avertissement");
                     }
 
-                    // RDV-031: a payment mode the EDI cannot map falls back to "Autres".
+                    // A payment mode the EDI cannot map falls back to "Autres".
                     if (!string.IsNullOrWhiteSpace(mode) && !TryResolvePaymentMode(mode, out _))
                         Validator.AddError(tvaPage.Name, $"M{row}",
                             $"Mode de paiement inconnu '{mode}' : il sera déclaré en \"Autres\". (Fac N° {releveDeduction.Numero})",
@@ -132,7 +132,7 @@ namespace Mitenia.Edi.Declarations
         internal static int ResolvePaymentMode(string str)
             => TryResolvePaymentMode(str, out var id) ? id : (int)PaymentMode.Autres;
 
-        // RDV-031: true only when the label maps to a known EDI mode. Labels that do not map
+        // True only when the label maps to a known EDI mode. Labels that do not map
         // still resolve to "Autres", but are reported so the filer can choose the right mode.
         internal static bool TryResolvePaymentMode(string str, out int id)
         {
@@ -165,26 +165,23 @@ namespace Mitenia.Edi.Declarations
         /// </summary>
         private static int GetMonthsApart(DateTime startDate, DateTime endDate)
         {
-            // Calculate the difference in months between the two dates.
-            int monthsApart = (endDate.Year - startDate.Year) * 12 + endDate.Month - startDate.Month;
-            return monthsApart;
+            return (endDate.Year - startDate.Year) * 12 + endDate.Month - startDate.Month;
         }
 
         private void ControlMoneyExceed()
         {
-            // Id 1 is taken to be cash here. Only TTC amounts of cash rows count toward the
-            // limits.
-            var espece = Declaration?.ReleveDeductions?.Where(a => a.ModePaiment.Id == 1)?.ToList();
+            // Only TTC amounts of cash rows count toward the limits.
+            var espece = Declaration?.ReleveDeductions?.Where(a => a.ModePaiment.Id == (int)PaymentMode.Especes).ToList();
             if (espece?.Count > 0)
             {
                 // The daily check groups by supplier ICE and the full payment DateTime. A time
                 // part in the cell would split one day into separate groups.
                 var dayExceed = espece
-                    .GroupBy(a => new { a.Fournisseur.ICE, DatePaiement = a.DatePaiement })
+                    .GroupBy(a => new { a.Fournisseur.ICE, a.DatePaiement })
                     .Select(a => new { a.Key.ICE, a.Key.DatePaiement, Amount = a.Sum(b => b.TTC) })
                     .Where(a => a.Amount > 5000);
 
-                if (dayExceed?.Any() == true) // RDV-001‑013
+                if (dayExceed.Any())
                 {
                     foreach (var item in dayExceed)
                     {
@@ -199,7 +196,7 @@ namespace Mitenia.Edi.Declarations
                     .Select(a => new { a.Key.ICE, a.Key.Year, a.Key.Month, Amount = a.Sum(b => b.TTC) })
                     .Where(a => a.Amount > 50000);
 
-                if (monthExceed?.Any() == true) // RDV-001‑014
+                if (monthExceed.Any())
                 {
                     foreach (var item in monthExceed)
                     {

@@ -77,7 +77,7 @@ public sealed class TvaRasClientsDeclarationProcessor : DeclarationProcessorBase
             }
             Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(pagePrincipal, "SMART_Cell_IF");
             // Any text other than "Mensuel", including an empty cell, yields regime 2.
-            Declaration.Regime = Validator.GetValueOrReportError<string>(pagePrincipal, "SMART_Cell_Regime") == "Mensuel" ? 1 : 2;
+            Declaration.Regime = Validator.GetValueOrReportError<string>(pagePrincipal, "SMART_Cell_Regime") == "Mensuel" ? (int)TvaRegime.Mensuel : (int)TvaRegime.Trimestriel;
             Declaration.Periode = Validator.GetValueOrReportError<int>(pagePrincipal, "SMART_Cell_Periode");
             Declaration.Annee = Validator.GetValueOrReportError<int>(pagePrincipal, "SMART_Cell_Annee");
         }

@@ -73,7 +73,7 @@ public sealed class TvaRasFoursDeclarationProcessor : DeclarationProcessorBase
                 return;
             }
             Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(pagePrincipal, "SMART_Cell_IF");
-            Declaration.Regime = 1; // Mensuel par défaut
+            Declaration.Regime = (int)TvaRegime.Mensuel;
             Declaration.Periode = Validator.GetValueOrReportError<int>(pagePrincipal, "SMART_Cell_Periode");
             Declaration.Annee = Validator.GetValueOrReportError<int>(pagePrincipal, "SMART_Cell_Annee");
         }
