@@ -37,7 +37,7 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             return;
 
         // The commune list is loaded only once per processor instance and is kept across imports.
-        LoadCommuns();
+        LoadCommunes();
 
         using var wrkBook = OpenImportedWorkbook();
 
@@ -46,45 +46,45 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
         // over.
         Validator.Errors = new List<ExcelValidationError>();
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "PagePrincipale", out var wrkSheet) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "PagePrincipale", out var wrkSheet))
         {
             // A version mismatch aborts the whole import after Declaration has been reset. The
             // totals below are then never computed, and the lists stay as the new
             // TraitementEtSalaire leaves them.
-            if (CheckVersion(wrkSheet!, Validator.Errors) is not true)
+            if (!CheckVersion(wrkSheet, Validator.Errors))
                 return;
 
             // The commune is looked up before the other fields are read, so an unknown-commune
             // error appears ahead of the later cell errors for this sheet. An empty or unresolved
             // name ends up as an empty code.
-            string? communeCode = FindCommuneCode(Validator.GetValueOrReportError<string>(wrkSheet!, "F27", true), wrkSheet!.Name, "F27");
+            string? communeCode = FindCommuneCode(Validator.GetValueOrReportError<string>(wrkSheet, "F27", true), wrkSheet.Name, "F27");
 
-            Declaration.Nom = Validator.GetValueOrReportError<string>(wrkSheet!, "F9", false);
-            Declaration.Prenom = Validator.GetValueOrReportError<string>(wrkSheet!, "F11", false);
-            Declaration.RaisonSociale = Validator.GetValueOrReportError<string>(wrkSheet!, "F13", false);
-            Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(wrkSheet!, "F15");
-            Declaration.IdentifiantTP = Validator.GetValueOrReportError<string>(wrkSheet!, "F17");
-            Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(wrkSheet!, "F21");
-            Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(wrkSheet!, "F23");
-            Declaration.Adresse = Validator.GetValueOrReportError<string>(wrkSheet!, "F25");
+            Declaration.Nom = Validator.GetValueOrReportError<string>(wrkSheet, "F9", false);
+            Declaration.Prenom = Validator.GetValueOrReportError<string>(wrkSheet, "F11", false);
+            Declaration.RaisonSociale = Validator.GetValueOrReportError<string>(wrkSheet, "F13", false);
+            Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(wrkSheet, "F15");
+            Declaration.IdentifiantTP = Validator.GetValueOrReportError<string>(wrkSheet, "F17");
+            Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(wrkSheet, "F21");
+            Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(wrkSheet, "F23");
+            Declaration.Adresse = Validator.GetValueOrReportError<string>(wrkSheet, "F25");
             Declaration.Commune = new Models.IR.Commune { Code = communeCode ?? string.Empty };
-            Declaration.NumeroCIN = Validator.GetValueOrReportError<string>(wrkSheet!, "F29", false);
-            Declaration.NumeroCE = Validator.GetValueOrReportError<string>(wrkSheet!, "F31", false);
-            Declaration.NumeroCNSS = Validator.GetValueOrReportError<string>(wrkSheet!, "F33", false);
-            Declaration.NumeroRC = Validator.GetValueOrReportError<string>(wrkSheet!, "F35", false);
-            Declaration.NumeroTelephone = Validator.GetValueOrReportError<string>(wrkSheet!, "F37", false);
-            Declaration.NumeroFax = Validator.GetValueOrReportError<string>(wrkSheet!, "F39", false);
-            Declaration.Email = Validator.GetValueOrReportError<string>(wrkSheet!, "F41", false);
+            Declaration.NumeroCIN = Validator.GetValueOrReportError<string>(wrkSheet, "F29", false);
+            Declaration.NumeroCE = Validator.GetValueOrReportError<string>(wrkSheet, "F31", false);
+            Declaration.NumeroCNSS = Validator.GetValueOrReportError<string>(wrkSheet, "F33", false);
+            Declaration.NumeroRC = Validator.GetValueOrReportError<string>(wrkSheet, "F35", false);
+            Declaration.NumeroTelephone = Validator.GetValueOrReportError<string>(wrkSheet, "F37", false);
+            Declaration.NumeroFax = Validator.GetValueOrReportError<string>(wrkSheet, "F39", false);
+            Declaration.Email = Validator.GetValueOrReportError<string>(wrkSheet, "F41", false);
             // The declared year is taken from the start date of the fiscal period, not from its
             // end date.
             Declaration.Annee = Declaration.ExerciceFiscalDu.Year;
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "Permanents", out var wrkSheetP) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "Permanents", out var wrkSheetP))
         {
             Declaration.ListPersonnelPermanent = new List<PersonnelPermanent>();
 
-            int permanentsLastRow = wrkSheetP!.LastRowUsed()?.RowNumber() ?? 0;
+            int permanentsLastRow = wrkSheetP.LastRowUsed()?.RowNumber() ?? 0;
             // Data starts at row 5 because rows 1 to 4 hold the headers, and row 4 also supplies
             // the column labels used by the exempt-element scan.
             for (int i = 5; i <= permanentsLastRow; i++)
@@ -100,16 +100,14 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
                 // An empty or unknown family situation falls back to code "C". Only a non-empty
                 // unknown value raises a warning below; a blank cell is accepted without any
                 // message.
-                string cj = Validator.GetValueOrReportError<string>(wrkSheetP, $"J{i}", false).Trim();
-                string refsituationFamiliale;
-                if (!Constants.IR.FamilySituations.TryGetValue(cj, out string? refsituationFamilialevalue))
-                    refsituationFamiliale = "C";
-                else
-                    refsituationFamiliale = refsituationFamilialevalue;
+                string situation = Validator.GetValueOrReportError<string>(wrkSheetP, $"J{i}", false).Trim();
+                string situationCode = Constants.IR.FamilySituations.TryGetValue(situation, out string? knownSituationCode)
+                    ? knownSituationCode
+                    : "C";
 
-                if (cj.Length > 0 && !Constants.IR.FamilySituations.ContainsKey(cj))
+                if (situation.Length > 0 && !Constants.IR.FamilySituations.ContainsKey(situation))
                     Validator.AddError(wrkSheetP.Name, $"J{i}",
-                        "Situation familiale inconnue '" + cj + "' : elle sera déclarée « Célibataire ».",
+                        "Situation familiale inconnue '" + situation + "' : elle sera déclarée « Célibataire ».",
                         "Avertissement");
 
                 PersonnelPermanent pp = new PersonnelPermanent
@@ -123,7 +121,7 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
                     NumCNSS = Validator.GetValueOrReportError<string>(wrkSheetP, $"G{i}", false),
                     NumPPR = Validator.GetValueOrReportError<string>(wrkSheetP, $"H{i}", false),
                     Ifu = Validator.GetValueOrReportError<string>(wrkSheetP, $"I{i}", false),
-                    RefSituationFamiliale = new Models.IR.RefSituationFamiliale { Code = refsituationFamiliale },
+                    RefSituationFamiliale = new Models.IR.RefSituationFamiliale { Code = situationCode },
                     CasSportif = Validator.GetValueOrReportError<string>(wrkSheetP, $"K{i}", false) == "Oui",
                     NbrReductions = Validator.GetValueOrReportError<int>(wrkSheetP, $"L{i}", false),
                     Periode = Validator.GetValueOrReportError<int>(wrkSheetP, $"M{i}", false),
@@ -140,52 +138,50 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
                 // cell followed by an amount cell, so the cursor advances by two. The scan stops
                 // at the first column whose row-4 header contains "Montant du revenu brut
                 // imposable", or at the last column of the sheet, whichever comes first.
-                int _c = wrkSheetP.Cell($"R{i}").Address.ColumnNumber + 1, iLC = wrkSheetP.LastColumn().ColumnNumber();
-                while (!wrkSheetP.Cell(4, _c).GetValue<string>().Contains("Montant du revenu brut imposable") && (_c < iLC))
+                int column = wrkSheetP.Cell($"R{i}").Address.ColumnNumber + 1, lastColumn = wrkSheetP.LastColumn().ColumnNumber();
+                while (!wrkSheetP.Cell(4, column).GetValue<string>().Contains("Montant du revenu brut imposable") && (column < lastColumn))
                 {
-                    string? _value = wrkSheetP.Cell(i, _c).GetValue<string>()?.Trim();
+                    string? label = wrkSheetP.Cell(i, column).GetValue<string>()?.Trim();
                     // An empty amount cell becomes -1 so that it fails the "> 0" test below
                     // without raising a validation error. Zero or negative amounts are dropped the
                     // same way.
-                    double? _amount = wrkSheetP.Cell(i, _c + 1).IsEmpty() == false ? Validator.GetValueOrReportError<double>(wrkSheetP, i, _c + 1, false) : -1;
-                    if (!string.IsNullOrEmpty(_value) && _amount > 0)
+                    double amount = !wrkSheetP.Cell(i, column + 1).IsEmpty() ? Validator.GetValueOrReportError<double>(wrkSheetP, i, column + 1, false) : -1;
+                    if (!string.IsNullOrEmpty(label) && amount > 0)
                     {
                         // Labels that are not in ListElementsExoneres are skipped silently, with
                         // no error reported.
-                        if (Constants.IR.ListElementsExoneres.TryGetValue(_value, out var code))
+                        if (Constants.IR.ListElementsExoneres.TryGetValue(label, out var code))
                             pp.ListElementsExonere.Add(new ElementExonerePP
                             {
                                 RefNatureElementExonere = new RefNatureElementExonere { Code = code },
-                                MontantExonere = (double)_amount,
+                                MontantExonere = amount,
                             });
                     }
-                    _c += 2;
+                    column += 2;
                 }
 
                 // The column where the scan stopped is written back to a shared constant, so the
                 // rows that follow and any other reader of IR_Permanents_MtRevenuBrutImposable see
                 // the position found in this workbook. The value is overwritten on every row. If
                 // no header matched, it ends at or past the last column.
-                Constants.IR.IR_Permanents_MtRevenuBrutImposable = _c;
+                Constants.IR.IR_Permanents_MtRevenuBrutImposable = column;
                 pp.MtRevenuBrutImposable = Validator.GetValueOrReportError<double>(wrkSheetP, i, Constants.IR.IR_Permanents_MtRevenuBrutImposable);
                 // The cell holds a fraction, so it is scaled to a percentage and rounded to two
                 // decimals before the lookup. For example, 0.25 becomes 25, and 0.2 becomes 20.
                 // The dictionary key has to match this rounded value exactly.
-                double takRate = Math.Round(100.00 * Validator.GetValueOrReportError<double>(wrkSheetP, i, Constants.IR.IR_Permanents_TauxFraisPros, false), 2);
-                string taxCatCodeP;
+                double fraisProRate = Math.Round(100.00 * Validator.GetValueOrReportError<double>(wrkSheetP, i, Constants.IR.IR_Permanents_TauxFraisPros, false), 2);
                 // An unknown or empty rate falls back to "TPP.35.2009". Only a non-zero unknown
                 // rate is reported below, so a blank cell (which reads as 0) takes the fallback
                 // without an error.
-                if (!Constants.IR.RateCodes.TryGetValue(takRate, out var taxCatCodevalue))
-                    taxCatCodeP = "TPP.35.2009";
-                else
-                    taxCatCodeP = taxCatCodevalue;
+                string rateCode = Constants.IR.RateCodes.TryGetValue(fraisProRate, out var knownRateCode)
+                    ? knownRateCode
+                    : "TPP.35.2009";
 
-                if (takRate != 0 && !Constants.IR.RateCodes.ContainsKey(takRate))
-                    Validator.AddError(wrkSheetP.Name, wrkSheetP.Cell(i, Constants.IR.IR_Permanents_TauxFraisPros).Address.ToString(), $"Taux de frais professionnels non pris en charge : {takRate}%.");
+                if (fraisProRate != 0 && !Constants.IR.RateCodes.ContainsKey(fraisProRate))
+                    Validator.AddError(wrkSheetP.Name, wrkSheetP.Cell(i, Constants.IR.IR_Permanents_TauxFraisPros).Address.ToString(), $"Taux de frais professionnels non pris en charge : {fraisProRate}%.");
 
                 
-                pp.RefTaux = new Models.IR.RefTaux { Code = taxCatCodeP };
+                pp.RefTaux = new Models.IR.RefTaux { Code = rateCode };
                 pp.MtFraisProfess = Validator.GetValueOrReportError<double>(wrkSheetP, i, Constants.IR.IR_Permanents_MtFraisPros, false);
                 pp.MtCotisationAssur = Validator.GetValueOrReportError<double>(wrkSheetP, i, Constants.IR.IR_Permanents_MtCotisationAssuranceRetraite, false);
                 pp.MtAutresRetenues = Validator.GetValueOrReportError<double>(wrkSheetP, i, Constants.IR.IR_Permanents_MtAutresRetenues, false);
@@ -205,11 +201,11 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "PERSONNEL EXONERE ARTICLE 247", out var wrkSheetEx) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "PERSONNEL EXONERE ARTICLE 247", out var wrkSheetEx))
         {
             Declaration.ListPersonnelExonere5725 = new List<PersonnelExonere5725>();
 
-            int exonereLastRow = wrkSheetEx!.LastRowUsed()?.RowNumber() ?? 0;
+            int exonereLastRow = wrkSheetEx.LastRowUsed()?.RowNumber() ?? 0;
             for (int i = 5; i <= exonereLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
@@ -245,11 +241,11 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "PERSONNEL EXONERE ARTICLE 57-2", out var wrkSheetEx2) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "PERSONNEL EXONERE ARTICLE 57-2", out var wrkSheetEx2))
         {
             Declaration.ListPersonnelExonere = new List<PersonnelExonere>();
 
-            int exonere2LastRow = wrkSheetEx2!.LastRowUsed()?.RowNumber() ?? 0;
+            int exonere2LastRow = wrkSheetEx2.LastRowUsed()?.RowNumber() ?? 0;
             for (int i = 5; i <= exonere2LastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
@@ -283,11 +279,11 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "Occasionnels", out var wrkSheetO) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "Occasionnels", out var wrkSheetO))
         {
             Declaration.ListPersonnelOccasionnel = new List<PersonnelOccasionnel>();
 
-            int occasionnelsLastRow = wrkSheetO!.LastRowUsed()?.RowNumber() ?? 0;
+            int occasionnelsLastRow = wrkSheetO.LastRowUsed()?.RowNumber() ?? 0;
             for (int i = 5; i <= occasionnelsLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
@@ -315,11 +311,11 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "Stagiaires", out var wrkSheetS) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "Stagiaires", out var wrkSheetS))
         {
             Declaration.ListStagiaires = new List<Stagiaire>();
 
-            int stagiairesLastRow = wrkSheetS!.LastRowUsed()?.RowNumber() ?? 0;
+            int stagiairesLastRow = wrkSheetS.LastRowUsed()?.RowNumber() ?? 0;
             for (int i = 5; i <= stagiairesLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
@@ -350,12 +346,12 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "StockOptions", out var wrkSheetSt) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "StockOptions", out var wrkSheetSt))
         {
             Declaration.ListBeneficiaires = new List<Beneficiaire>();
 
-            int heureLastRow = wrkSheetSt!.LastRowUsed()?.RowNumber() ?? 0;
-            for (int i = 5; i <= heureLastRow; i++)
+            int stockOptionsLastRow = wrkSheetSt.LastRowUsed()?.RowNumber() ?? 0;
+            for (int i = 5; i <= stockOptionsLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
                 if (wrkSheetSt.Cell($"A{i}").IsEmpty() && wrkSheetSt.Cell($"B{i}").IsEmpty())
@@ -392,11 +388,11 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "Epargnes", out var wrkSheetE) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "Epargnes", out var wrkSheetE))
         {
             Declaration.ListBeneficiairesPlanEpargne = new List<BeneficiairePlanEpargne>();
 
-            int epargnesLastRow = wrkSheetE!.LastRowUsed()?.RowNumber() ?? 0;
+            int epargnesLastRow = wrkSheetE.LastRowUsed()?.RowNumber() ?? 0;
             for (int i = 5; i <= epargnesLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
@@ -425,12 +421,12 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
                 Declaration.ListBeneficiairesPlanEpargne.Add(b);
             }
         }
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "Doctorants", out var wrkSheetD) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "Doctorants", out var wrkSheetD))
         {
             Declaration.ListDoctorants = new List<Doctorant>();
 
-            int indemLastRow = wrkSheetD!.LastRowUsed()?.RowNumber() ?? 0;
-            for (int i = 5; i <= indemLastRow; i++)
+            int doctorantsLastRow = wrkSheetD.LastRowUsed()?.RowNumber() ?? 0;
+            for (int i = 5; i <= doctorantsLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
                 if (wrkSheetD.Cell($"A{i}").IsEmpty() && wrkSheetD.Cell($"B{i}").IsEmpty())
@@ -454,11 +450,11 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
             }
         }
 
-        if (TryGetRequiredWorksheet(wrkBook, Validator, "Quitances", out var wrkSheetQ) is true)
+        if (TryGetRequiredWorksheet(wrkBook, Validator, "Quitances", out var wrkSheetQ))
         {
             Declaration.ListVersements = new List<VersementTraitementSalaire>();
 
-            int quitancesLastRow = wrkSheetQ!.LastRowUsed()?.RowNumber() ?? 0;
+            int quitancesLastRow = wrkSheetQ.LastRowUsed()?.RowNumber() ?? 0;
             for (int i = 5; i <= quitancesLastRow; i++)
             {
                 // Sauter la ligne si A et B sont vides
@@ -529,7 +525,7 @@ public sealed class IRDeclarationProcessor : DeclarationProcessorBase
 
     // ---- Communes database (commune names -> codes) ----
 
-    private void LoadCommuns()
+    private void LoadCommunes()
     {
         // An empty loaded list counts as not loaded, so a missing file is retried on the next
         // import.
