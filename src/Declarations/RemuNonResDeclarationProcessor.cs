@@ -10,11 +10,11 @@ namespace Mitenia.Edi.Declarations
 {
     /// <summary>
     /// Récupération des données depuis le gabarit excel, puis validation
-    /// et génération du fichier Edi au format JSON
+    /// et génération du fichier Edi au format XML
     /// </summary>
     public sealed class RemuNonResDeclarationProcessor : DeclarationProcessorBase
     {
-        #region Private Propeties
+        #region Private Properties
         private DeclarationRASnonResident? Declaration { get; set; }
         private readonly Helpers.ExcelValidator Validator = new Helpers.ExcelValidator();
         #endregion
@@ -41,58 +41,58 @@ namespace Mitenia.Edi.Declarations
             Validator.Errors = [];
             // A missing required sheet is recorded by TryGetRequiredWorksheet, and that section of
             // the import is skipped.
-            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "PagePrincipale", out IXLWorksheet page1))
+            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "PagePrincipale", out IXLWorksheet pagePrincipale))
             {
-                if (!CheckVersion(page1, Validator.Errors)) return;
-                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(page1, "SMART_Cell_IF", isRequired: true);
-                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(page1, "SMART_Cell_Periode_Du", isRequired: true);
-                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(page1, "SMART_Cell_Periode_Au", isRequired: true);
+                if (!CheckVersion(pagePrincipale, Validator.Errors)) return;
+                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(pagePrincipale, "SMART_Cell_IF", isRequired: true);
+                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "SMART_Cell_Periode_Du", isRequired: true);
+                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "SMART_Cell_Periode_Au", isRequired: true);
             }
 
-            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Quitances", out IXLWorksheet page2))
+            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Quitances", out IXLWorksheet quitancesPage))
             {
-                var lastUsedRow = page2.LastRowUsed()?.RowNumber() ?? 0;
+                var lastUsedRow = quitancesPage.LastRowUsed()?.RowNumber() ?? 0;
                 Declaration.RetenuesVersees = [];
                 // Data rows start at row 4, below the template headers. Blank rows are skipped, so
                 // gaps in the list are allowed.
                 for (int i = 4; i <= lastUsedRow; i++)
                 {
-                    if (Helpers.ExcelHelper.EmptyRow(page2, i)) continue;
+                    if (Helpers.ExcelHelper.EmptyRow(quitancesPage, i)) continue;
                     var line = new RetenueVersee
                     {
-                        Mois = GetMonth(page2, $"A{i}"),
-                        DateVersement = Validator.GetValueOrReportError<DateTime>(page2, $"B{i}", isRequired: false),
-                        NumQuittance = Validator.GetValueOrReportError<string>(page2, $"C{i}", isRequired: false),
-                        MontantPrincipal = Validator.GetValueOrReportError<double>(page2, $"D{i}", isRequired: true),
-                        MontantMajoration = Validator.GetValueOrReportError<double>(page2, $"E{i}", isRequired: true),
-                        MontantPenalite = Validator.GetValueOrReportError<double>(page2, $"F{i}", isRequired: true)
+                        Mois = GetMonth(quitancesPage, $"A{i}"),
+                        DateVersement = Validator.GetValueOrReportError<DateTime>(quitancesPage, $"B{i}", isRequired: false),
+                        NumQuittance = Validator.GetValueOrReportError<string>(quitancesPage, $"C{i}", isRequired: false),
+                        MontantPrincipal = Validator.GetValueOrReportError<double>(quitancesPage, $"D{i}", isRequired: true),
+                        MontantMajoration = Validator.GetValueOrReportError<double>(quitancesPage, $"E{i}", isRequired: true),
+                        MontantPenalite = Validator.GetValueOrReportError<double>(quitancesPage, $"F{i}", isRequired: true)
                     };
                     Declaration.RetenuesVersees.Add(line);
                 }
             }
 
-            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Remunerations", out IXLWorksheet page3))
+            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Remunerations", out IXLWorksheet remunerationsPage))
             {
-                var lastUsedRow = page3.LastRowUsed()?.RowNumber() ?? 0;
+                var lastUsedRow = remunerationsPage.LastRowUsed()?.RowNumber() ?? 0;
                 Declaration.Remunerations = [];
                 // The header retention amount is the sum of column K, not a value recomputed from
                 // the rate. Unreadable cells contribute their default.
-                double totalretenues = 0;
+                double totalRetenues = 0;
                 for (int i = 4; i <= lastUsedRow; i++)
                 {
-                    if (Helpers.ExcelHelper.EmptyRow(page3, i)) continue;
+                    if (Helpers.ExcelHelper.EmptyRow(remunerationsPage, i)) continue;
                     var line = new Remuneration
                     {
                         Beneficiaire = new Beneficiaire
                         {
-                            RaisonSociale = Validator.GetValueOrReportError<string>(page3, $"A{i}", isRequired: true),
-                            Adresse = Validator.GetValueOrReportError<string>(page3, $"B{i}", isRequired: false),
-                            Ville = Validator.GetValueOrReportError<string>(page3, $"C{i}", isRequired: true),
-                            Pays = Validator.GetValueOrReportError<string>(page3, $"D{i}", isRequired: true),
-                            AdresseMaroc = Validator.GetValueOrReportError<string>(page3, $"E{i}", isRequired: false),
-                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(page3, $"F{i}", isRequired: false)
+                            RaisonSociale = Validator.GetValueOrReportError<string>(remunerationsPage, $"A{i}", isRequired: true),
+                            Adresse = Validator.GetValueOrReportError<string>(remunerationsPage, $"B{i}", isRequired: false),
+                            Ville = Validator.GetValueOrReportError<string>(remunerationsPage, $"C{i}", isRequired: true),
+                            Pays = Validator.GetValueOrReportError<string>(remunerationsPage, $"D{i}", isRequired: true),
+                            AdresseMaroc = Validator.GetValueOrReportError<string>(remunerationsPage, $"E{i}", isRequired: false),
+                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(remunerationsPage, $"F{i}", isRequired: false)
                         },
-                        Convention = Validator.GetValueOrReportError<string>(page3, $"G{i}", isRequired: false),
+                        Convention = Validator.GetValueOrReportError<string>(remunerationsPage, $"G{i}", isRequired: false),
                         ProduitsBrutsPercus = new List<ProduitBrutPercu>
                         {
                             new ProduitBrutPercu()
@@ -100,22 +100,22 @@ namespace Mitenia.Edi.Declarations
                                 // An unmatched nature defaults to id 1. An error is only reported
                                 // when the cell was non-empty, since an empty one was already
                                 // reported as mandatory.
-                                Id = GetProductId(page3, $"H{i}")
+                                Id = GetProductId(remunerationsPage, $"H{i}")
                             }
                         },
-                        MontantBrutRemuneration = Validator.GetValueOrReportError<double>(page3, $"I{i}", isRequired: true),
+                        MontantBrutRemuneration = Validator.GetValueOrReportError<double>(remunerationsPage, $"I{i}", isRequired: true),
                         TauxApplicable = new TauxApplicable
                         {
-                            Id = GetTauxId(page3, $"J{i}")
+                            Id = GetTauxId(remunerationsPage, $"J{i}")
                         },
                     };
                     // MontantRetenues (header) is the sum of the per-line amounts from Excel
-                    totalretenues += Validator.GetValueOrReportError<double>(page3, $"K{i}", isRequired: false);
+                    totalRetenues += Validator.GetValueOrReportError<double>(remunerationsPage, $"K{i}", isRequired: false);
                     Declaration.Remunerations.Add(line);
                 }
                 // Both header totals are rounded to 2 decimals using the default banker's
                 // rounding, unlike EvaluateColumn in the normal liasse processor.
-                Declaration.MontantRetenues = Math.Round(totalretenues, 2);
+                Declaration.MontantRetenues = Math.Round(totalRetenues, 2);
                 Declaration.MontantTotalRemuneration = Math.Round(Declaration.Remunerations.Sum(a => a.MontantBrutRemuneration), 2);
             }
         }

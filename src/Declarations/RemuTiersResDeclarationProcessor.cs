@@ -8,11 +8,11 @@ namespace Mitenia.Edi.Declarations
 {
     /// <summary>
     /// Récupération des données depuis le gabarit excel, puis validation
-    /// et génération du fichier Edi au format JSON
+    /// et génération du fichier Edi au format XML
     /// </summary>
     public sealed class RemuTiersResDeclarationProcessor : DeclarationProcessorBase
     {
-        #region Private Propeties    
+        #region Private Properties    
         private DeclarationRVT? Declaration { get; set; }
         private readonly Helpers.ExcelValidator Validator = new Helpers.ExcelValidator();
         #endregion
@@ -38,39 +38,39 @@ namespace Mitenia.Edi.Declarations
             Declaration = new DeclarationRVT();
             Validator.Errors = [];
 
-            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "PagePrincipale", out IXLWorksheet page1))
+            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "PagePrincipale", out IXLWorksheet pagePrincipale))
             {
-                if (!CheckVersion(page1, Validator.Errors)) return;
+                if (!CheckVersion(pagePrincipale, Validator.Errors)) return;
                 // This template uses cells F17 and F19 for the period, unlike the normal liasse,
                 // which uses F15 and F17.
-                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(page1, "F11", isRequired: true);
-                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(page1, "F17", isRequired: true);
-                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(page1, "F19", isRequired: true);
+                Declaration.IdentifiantFiscal = Validator.GetValueOrReportError<string>(pagePrincipale, "F11", isRequired: true);
+                Declaration.ExerciceFiscalDu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "F17", isRequired: true);
+                Declaration.ExerciceFiscalAu = Validator.GetValueOrReportError<DateTime>(pagePrincipale, "F19", isRequired: true);
             }
 
-            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Remunerations", out IXLWorksheet page3))
+            if (TryGetRequiredWorksheet(excelWorkbook, Validator, "Remunerations", out IXLWorksheet remunerationsPage))
             {
-                var lastUsedRow = page3.LastRowUsed()?.RowNumber() ?? 0;
+                var lastUsedRow = remunerationsPage.LastRowUsed()?.RowNumber() ?? 0;
                 Declaration.SommesAllouees = [];
                 for (int i = 5; i <= lastUsedRow; i++)
                 {
-                    if (Helpers.ExcelHelper.EmptyRow(page3, i)) continue;
+                    if (Helpers.ExcelHelper.EmptyRow(remunerationsPage, i)) continue;
                     var line = new SommeAllouee
                     {
                         Beneficiaire = new Beneficiaire
                         {
-                            RaisonSociale = Validator.GetValueOrReportError<string>(page3, $"A{i}", isRequired: true),
-                            Adresse = Validator.GetValueOrReportError<string>(page3, $"B{i}", isRequired: true),
-                            Ville = Validator.GetValueOrReportError<string>(page3, $"C{i}", isRequired: true),
-                            Nationalite = Validator.GetValueOrReportError<string>(page3, $"D{i}", isRequired: false),
-                            Profession = Validator.GetValueOrReportError<string>(page3, $"E{i}", isRequired: false),
-                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(page3, $"F{i}", isRequired: false),
-                            NumeroTP = Validator.GetValueOrReportError<string>(page3, $"G{i}", isRequired: false),
-                            NumCNSS = Validator.GetValueOrReportError<string>(page3, $"H{i}", isRequired: false)
+                            RaisonSociale = Validator.GetValueOrReportError<string>(remunerationsPage, $"A{i}", isRequired: true),
+                            Adresse = Validator.GetValueOrReportError<string>(remunerationsPage, $"B{i}", isRequired: true),
+                            Ville = Validator.GetValueOrReportError<string>(remunerationsPage, $"C{i}", isRequired: true),
+                            Nationalite = Validator.GetValueOrReportError<string>(remunerationsPage, $"D{i}", isRequired: false),
+                            Profession = Validator.GetValueOrReportError<string>(remunerationsPage, $"E{i}", isRequired: false),
+                            IdentifiantFiscal = Validator.GetValueOrReportError<string>(remunerationsPage, $"F{i}", isRequired: false),
+                            NumeroTP = Validator.GetValueOrReportError<string>(remunerationsPage, $"G{i}", isRequired: false),
+                            NumCNSS = Validator.GetValueOrReportError<string>(remunerationsPage, $"H{i}", isRequired: false)
                         },
-                        Honoraires = Validator.GetValueOrReportError<double>(page3, $"J{i}", isRequired: true),
-                        Commissions = Validator.GetValueOrReportError<double>(page3, $"K{i}", isRequired: true),
-                        Rabais = Validator.GetValueOrReportError<double>(page3, $"L{i}", isRequired: true),
+                        Honoraires = Validator.GetValueOrReportError<double>(remunerationsPage, $"J{i}", isRequired: true),
+                        Commissions = Validator.GetValueOrReportError<double>(remunerationsPage, $"K{i}", isRequired: true),
+                        Rabais = Validator.GetValueOrReportError<double>(remunerationsPage, $"L{i}", isRequired: true),
                     };
                     Declaration.SommesAllouees.Add(line);
                 }
