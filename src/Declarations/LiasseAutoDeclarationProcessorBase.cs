@@ -37,7 +37,7 @@ public abstract class LiasseAutoDeclarationProcessorBase<TLiasse, TCodeEdi, TExt
     private readonly Dictionary<string, string> GlobalVars = new();
     private TLiasse Declaration = null!;
 
-    /// <summary>Liasse model code (1 = normale, 2 = simplifiee) applied to the model.</summary>
+    /// <summary>Liasse model code (1 = normale, 7 = simplifiee) applied to the model.</summary>
     protected abstract int ModeleId { get; }
 
     internal override object? DeclarationData => Declaration;

@@ -15,7 +15,7 @@ namespace Mitenia.Edi.Declarations
         public override bool Enabled => base.Enabled;
 
         /// <summary>
-        /// 1 selects the normal model, as opposed to 2 for the simplified one.
+        /// 1 selects the normal model, as opposed to 7 for the simplified one.
         /// </summary>
         protected override int ModeleId => 1;
     }

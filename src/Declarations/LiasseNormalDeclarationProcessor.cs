@@ -14,12 +14,12 @@ namespace Mitenia.Edi.Declarations
 {
     /// <summary>
     /// Récupération des données depuis le gabarit excel, puis validation
-    /// et génération du fichier Edi au format JSON
+    /// et génération du fichier Edi au format XML
     /// </summary>
-    [Obsolete("This class is deprecated. Use LiasseNormalDeclarationProcessor instead.")]
+    [Obsolete("This class is deprecated. Use LiasseNormalAutoDeclarationProcessor instead.")]
     public sealed class LiasseNormalDeclarationProcessor : DeclarationProcessorBase
     {
-        #region Private Propeties    
+        #region Private Properties    
         private Liasse? Declaration { get; set; }
         private readonly ExcelValidator Validator = new ExcelValidator();
         private readonly Dictionary<string, string> GlobalVars = new();

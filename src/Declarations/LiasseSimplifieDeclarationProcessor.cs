@@ -4,7 +4,7 @@ namespace Mitenia.Edi.Declarations;
 
 /// <summary>
 /// Traitement de la déclaration « Liasse Simplifié » (Liasse fiscale simplifiée, IS) :
-/// lit le gabarit Excel simplifié puis génère le fichier EDI JSON de la liasse.
+/// lit le gabarit Excel simplifié puis génère le fichier EDI XML de la liasse.
 /// </summary>
 public sealed class LiasseSimplifieDeclarationProcessor
     : LiasseAutoDeclarationProcessorBase<Liasse, CodeEdi, ExtraFieldCode>
