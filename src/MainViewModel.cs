@@ -97,12 +97,12 @@ namespace Mitenia.Edi
                 RelayCommand.RaiseCanExecuteChanged();
             }
         }
-        private string traitmentText;
+        private string traitementText;
 
-        public string TraitmentText
+        public string TraitementText
         {
-            get { return traitmentText; }
-            set { traitmentText = value; RaisePropertyChanged("TraitmentText"); }
+            get { return traitementText; }
+            set { traitementText = value; RaisePropertyChanged("TraitementText"); }
         }
 
         //generer template
@@ -168,7 +168,7 @@ namespace Mitenia.Edi
                 // the previous file.
                 _validationResults.Remove(declaration);
                 ValidationErrors.Clear();
-                TraitmentText = "Importation en cours, veuillez patienter...";
+                TraitementText = "Importation en cours, veuillez patienter...";
                 IsImporting = true;
                 // Reading and validation run off the UI thread. ToArray forces Validate to
                 // enumerate inside the task, not later on the UI thread.
@@ -266,7 +266,7 @@ namespace Mitenia.Edi
                     Log.Information("Génération EDI annulée pour {Declaration}", declaration.FeatureName);
                     return;
                 }
-                TraitmentText = "Création EDI en cours, veuillez patienter...";
+                TraitementText = "Création EDI en cours, veuillez patienter...";
                 // IsImporting is reused as the busy flag for generation, so the same UI lock and
                 // text apply.
                 IsImporting = true;
