@@ -103,7 +103,7 @@ public sealed class DelaiPaimDeclarationProcessor : DeclarationProcessorBase
     /// An unknown or blank period text silently maps to Item5 instead of raising an error.
     /// </summary>
     private static DeclarationDelaiPaiementPeriode GetPeriode(string str) =>
-        Constants.DelaiPaiement.Periodes.TryGetValue(str, out var x) ? x : DeclarationDelaiPaiementPeriode.Item5;
+        Constants.DelaiPaiement.Periodes.TryGetValue(str, out var periode) ? periode : DeclarationDelaiPaiementPeriode.Item5;
 
     /// <summary>
     /// Only the exact text "Normale", case-sensitive, selects Item1; anything else, including
@@ -116,5 +116,5 @@ public sealed class DelaiPaimDeclarationProcessor : DeclarationProcessorBase
     /// An unknown or blank payment mode defaults to code 1 with no error reported.
     /// </summary>
     private static int GetModePayment(string str) =>
-        Constants.DelaiPaiement.ModesPaiements.TryGetValue(str, out var x) ? x : 1;
+        Constants.DelaiPaiement.ModesPaiements.TryGetValue(str, out var mode) ? mode : 1;
 }
